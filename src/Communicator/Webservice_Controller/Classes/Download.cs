@@ -1,6 +1,7 @@
 using System;
 using System.Web.Services.Protocols;
 using SolvoRio.Online_Service.Application_Setting.Web_Service;
+using SolvoRio.Online_Service.Webservice;
 using System.IO;
 using OnlineAPPS.Library;
 using System.Data;
@@ -199,16 +200,16 @@ namespace SolvoRio.Communicator.Webservice_Controller.Classes
             try
             {
                 
+                SQLStatement = "SELECT * FROM " + Table;
+                if (Filter != "")
+                    SQLStatement = SQLStatement + " WHERE " + Filter;
                 switch (Method)
                 {
 
                     case "Dataset":
-
+                        lpass = websvr.GetDataInDataset(ref dsRecord, SQLStatement, Table, ref errmsg);
                         break;
                     case "XML":
-                        SQLStatement = "SELECT * FROM " + Table;
-                        if (Filter != "")
-                            SQLStatement = SQLStatement + " WHERE " + Filter;
                        if (!websvr.GetDataInXML(SQLStatement,Table, ref errmsg, Table+ ".xml"))
                         {
                         lpass = false;

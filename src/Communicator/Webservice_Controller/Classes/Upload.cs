@@ -1,0 +1,6 @@
+namespace SolvoRio.Communicator.Webservice_Controller.Classes
+{
+    public class Upload
+    {
+    }
+}
