@@ -4,8 +4,12 @@
 # background. Its pid is in stubs/OnlineService/service.pid, its output in service.log.
 set -e
 cd "$(dirname "$0")"
-read -r ver cluster _ < <(pg_lsclusters -h | head -n 1)
-pg_ctlcluster "$ver" "$cluster" start 2>/dev/null || true
+read -r ver cluster port _ _ data _ < <(pg_lsclusters -h | head -n 1)
+if ! pg_isready -q -p "$port"; then
+  # A server killed with an earlier session leaves its lock files; a new process may hold that pid.
+  rm -f "/var/run/postgresql/.s.PGSQL.$port.lock" "$data/postmaster.pid"
+  pg_ctlcluster "$ver" "$cluster" start
+fi
 sql() { runuser -u postgres -- psql -qtAc "$1"; }
 [ "$(sql "SELECT 1 FROM pg_roles WHERE rolname = 'online'")" = 1 ] || sql "CREATE ROLE online LOGIN PASSWORD 'online'"
 for db in online online_sys; do
