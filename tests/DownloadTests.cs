@@ -4,9 +4,11 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using SolvoRio.Communicator.Webservice_Controller.Classes;
+using SolvoRio.Online_Service.Application_Setting.Web_Service;
 using Xunit;
 
 // Download's jobs against the stand-in service that tests/run.sh starts.
@@ -27,9 +29,9 @@ public class DownloadTests
         download.OnHttpReceiveFileEvent += progress.Add;
         download.OnHttpFileDownloadedEvent += done.Add;
 
-        // Download saves under the program's folder and reads back from the working folder: as a program does, run in that folder.
+        // Download saves under the program's folder and reads the file back from there, whatever the working folder.
         string workingFolder = Directory.GetCurrentDirectory();
-        Directory.SetCurrentDirectory(Application.StartupPath);
+        Directory.SetCurrentDirectory(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName);
         try
         {
             Assert.True(download.GetTableCodeWithoutSave(ref ds, "INV", "XML", "INV_NO = '" + key + "'", ref errmsg), errmsg);
@@ -43,6 +45,46 @@ public class DownloadTests
         Assert.Equal(new[] { "INV.xml" }, started);
         Assert.Equal(new[] { "INV.xml" }, done);
         Assert.Equal(100, progress.Last());
+    }
+
+    [Fact]
+    public void GetTableCodeWithoutSave_XML_HttpFailure_ReturnsFalseInsteadOfWaiting()
+    {
+        typeof(Download).GetField("URLXML", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(download, Para.DORVORIO_XMLURL + "/missing");
+
+        Assert.False(XmlDownloadEnds("INV"));
+        Assert.Contains("404", errmsg);
+    }
+
+    [Fact]
+    public void GetTableCodeWithoutSave_XML_FailedRename_ReportsTheErrorAndNoDownloadedFile()
+    {
+        List<string> failed = new List<string>(), done = new List<string>();
+        download.OnHttpErroMessageEvent += failed.Add;
+        download.OnHttpFileDownloadedEvent += done.Add;
+        string folder = Path.Combine(Application.StartupPath, "XML", "SHI.xml");
+        Directory.CreateDirectory(folder); // a folder stands where the downloaded file takes its name
+        try
+        {
+            Assert.False(XmlDownloadEnds("SHI"));
+        }
+        finally
+        {
+            Directory.Delete(folder);
+        }
+
+        Assert.Equal(errmsg, Assert.Single(failed));
+        Assert.Empty(done);
+    }
+
+    // The result of an XML download; fails the test when the call is still waiting after 30 s.
+    bool XmlDownloadEnds(string table)
+    {
+        bool result = true;
+        Thread call = new Thread(() => result = download.GetTableCodeWithoutSave(ref ds, table, "XML", "", ref errmsg)) { IsBackground = true };
+        call.Start();
+        Assert.True(call.Join(30000), "the download still waits");
+        return result;
     }
 
     [Fact]

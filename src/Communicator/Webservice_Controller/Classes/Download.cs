@@ -116,7 +116,7 @@ namespace SolvoRio.Communicator.Webservice_Controller.Classes
             nTotal += (long)e.ByteRecv;
             double progress = ((double)nTotal / (double)nContentLen) * 100;
             int prog = Convert.ToInt32(progress);
-            if (prog > 100) prog = 100 - prog;
+            if (prog > 100) prog = 100;
             FireOnHttpReceiveFileEvent(prog);
         }
 
@@ -131,14 +131,15 @@ namespace SolvoRio.Communicator.Webservice_Controller.Classes
                 string oldfile = downDir + "\\" + DownloadDir + "\\" + http.FileName + ".jdw";
                 File.Move(oldfile, downDir + "\\"+DownloadDir+"\\" + http.FileName);        
                 DownloadState = true;
+                FireOnHttpFileDownloadedEvent(http.FileName);
             }
 
             catch (Exception ex)
             {
                 _errormsg = ex.Message;
+                FireOnHttpErrorEvent(_errormsg);
             }
                     
-            FireOnHttpFileDownloadedEvent(http.FileName);
             CloseHttp();
             nFileCount++;
         }
@@ -218,18 +219,23 @@ namespace SolvoRio.Communicator.Webservice_Controller.Classes
                        else
                        {                          
                               DownloadState = false;
+                              _errormsg = "";
                               this.StartXMLHttpDownload(Table + ".xml",URLXML);
 
                               for (int i = 0; i == 0; )
                               {
                                   Thread.Sleep(1000);
-                                  if(DownloadState) break;
+                                  if(DownloadState || _errormsg != "") break;
                               }
+                              if (!DownloadState)
+                                  throw new Exception(_errormsg);
 
-                              String FILE = "XML\\" + Table + ".xml";
-                              FileStream F = new FileStream(FILE,FileMode.Open,FileAccess.Read,FileShare.ReadWrite);
-                              dsRecord.ReadXml(F);
-                              F.Close();
+                              String FILE = downDir + "XML\\" + Table + ".xml";
+                              using (FileStream F = new FileStream(FILE,FileMode.Open,FileAccess.Read,FileShare.ReadWrite))
+                              {
+                                  dsRecord.ReadXml(F);
+                                  F.Close();
+                              }
                         }
                         break;
                     
