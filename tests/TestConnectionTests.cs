@@ -21,8 +21,11 @@ public class TestConnectionTests
                 form = new TestConnection();
                 form.Shown += (sender, e) =>
                 {
+                    ListBox list = (ListBox)form.Controls.Find("listBox1", true).Single();
                     ((Button)form.Controls.Find("butTest", true).Single()).PerformClick();
-                    lines = ((ListBox)form.Controls.Find("listBox1", true).Single()).Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                    while (list.Items.Count < 5)
+                        Application.DoEvents();
+                    lines = list.Items.Cast<object>().Select(o => o.ToString()).ToArray();
                     ((Button)form.Controls.Find("butExit", true).Single()).PerformClick();
                 };
                 Application.Run(form);

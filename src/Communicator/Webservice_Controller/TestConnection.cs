@@ -3,6 +3,7 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using System.Threading;
+using System.Threading.Tasks;
 using SolvoRio.Communicator.Webservice_Controller.Classes;
 
 namespace SolvoRio.Communicator.Webservice_Controller
@@ -17,17 +18,17 @@ namespace SolvoRio.Communicator.Webservice_Controller
         Download DORVORIO_Download = new Download();
         DataSet DBDataset = new DataSet();
 
-        private void butTest_Click(object sender, EventArgs e)
+        private async void butTest_Click(object sender, EventArgs e)
         {
             String errmsg = "";
          
             UpdateUI("Connection Test Started");
-            Thread.Sleep(1000);
+            await Task.Delay(1000);
             UpdateUI("Establishing Connection...");
             UpdateUI("Connection Established.");
-            Thread.Sleep(1000);
+            await Task.Delay(1000);
             UpdateUI("Connection to Host Status : OK");
-            Thread.Sleep(1000);
+            await Task.Delay(1000);
             UpdateUI("Connection Test Ended");
         
        
