@@ -230,11 +230,10 @@ namespace SolvoRio.Communicator.Webservice_Controller.Classes
                               if (!DownloadState)
                                   throw new Exception(_errormsg);
 
-                              String FILE = downDir + "XML\\" + Table + ".xml";
+                              String FILE = downDir + DownloadDir + "\\" + Table + ".xml";
                               using (FileStream F = new FileStream(FILE,FileMode.Open,FileAccess.Read,FileShare.ReadWrite))
                               {
                                   dsRecord.ReadXml(F);
-                                  F.Close();
                               }
                         }
                         break;
