@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using System.Threading;
 using System.Threading.Tasks;
 using SolvoRio.Communicator.Webservice_Controller.Classes;
 
@@ -20,8 +19,6 @@ namespace SolvoRio.Communicator.Webservice_Controller
 
         private async void butTest_Click(object sender, EventArgs e)
         {
-            String errmsg = "";
-         
             UpdateUI("Connection Test Started");
             await Task.Delay(1000);
             UpdateUI("Establishing Connection...");
