@@ -114,7 +114,7 @@ namespace SolvoRio.Communicator.Webservice_Controller.Classes
         internal void OnReciveHttpData(object sender, HttpEventArgs e)
         {
             nTotal += (long)e.ByteRecv;
-            double progress = ((double)nTotal / (double)nContentLen) * 100;
+            double progress = ((double)nTotal / nContentLen) * 100;
             int prog = Convert.ToInt32(progress);
             if (prog > 100) prog = 100;
             FireOnHttpReceiveFileEvent(prog);
@@ -222,7 +222,7 @@ namespace SolvoRio.Communicator.Webservice_Controller.Classes
                               _errormsg = "";
                               this.StartXMLHttpDownload(Table + ".xml",URLXML);
 
-                              for (int i = 0; i == 0; )
+                              while (true)
                               {
                                   Thread.Sleep(1000);
                                   if(DownloadState || _errormsg != "") break;
@@ -242,7 +242,7 @@ namespace SolvoRio.Communicator.Webservice_Controller.Classes
             }
             catch (Exception E)
             {
-                errmsg=E.Message.ToString();
+                errmsg=E.Message;
                 lpass=false ; 
                 }
             

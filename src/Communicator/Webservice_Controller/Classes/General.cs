@@ -52,7 +52,7 @@ namespace SolvoRio.Communicator.Webservice_Controller.Classes
             }
             catch (Exception E)
             {
-                errmsg = E.Message.ToString();
+                errmsg = E.Message;
                 lpass = false;
             }
             return lpass;
@@ -103,7 +103,7 @@ namespace SolvoRio.Communicator.Webservice_Controller.Classes
             }
             catch (Exception E)
             {
-                errmsg = E.Message.ToString();
+                errmsg = E.Message;
                 lpass = false;
             }
             return lpass;
