@@ -18,7 +18,7 @@ namespace SolvoRio.Communicator.Webservice_Controller.Classes
             remove { c_ReceiveFilePercentDelegate -= value; }
         }
         HttpReceiveFilePercentDelegate c_ReceiveFilePercentDelegate;
-        public delegate void HttpReceiveFilePercentDelegate(int bytesReceive);
+        public delegate void HttpReceiveFilePercentDelegate(int percent);
 
 
         public event HttpDownloadFileDoneDelegate OnHttpFileDownloadedEvent
@@ -188,11 +188,11 @@ namespace SolvoRio.Communicator.Webservice_Controller.Classes
             Console.WriteLine(FileName);
         }
 
-        internal void FireOnHttpReceiveFileEvent(int bytesReceive)
+        internal void FireOnHttpReceiveFileEvent(int percent)
         {
             if (c_ReceiveFilePercentDelegate != null)
-                c_ReceiveFilePercentDelegate(bytesReceive);
-            Console.WriteLine(bytesReceive.ToString());
+                c_ReceiveFilePercentDelegate(percent);
+            Console.WriteLine(percent.ToString());
         }
 
         public bool GetTableCodeWithoutSave(ref DataSet dsRecord, String Table, String Method,String Filter,ref string errmsg)
