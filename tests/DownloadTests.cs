@@ -31,7 +31,8 @@ public class DownloadTests
 
         // Download saves under the program's folder and reads the file back from there, whatever the working folder.
         string workingFolder = Directory.GetCurrentDirectory();
-        Directory.SetCurrentDirectory(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName);
+        string otherFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+        Directory.SetCurrentDirectory(otherFolder);
         try
         {
             Assert.True(download.GetTableCodeWithoutSave(ref ds, "INV", "XML", "INV_NO = '" + key + "'", ref errmsg), errmsg);
@@ -39,6 +40,7 @@ public class DownloadTests
         finally
         {
             Directory.SetCurrentDirectory(workingFolder);
+            Directory.Delete(otherFolder);
         }
 
         Assert.Equal(key, Assert.Single(ds.Tables["INV"].Rows.Cast<DataRow>())["INV_NO"]);
